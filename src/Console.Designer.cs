@@ -52,7 +52,7 @@ namespace ESCConsole
             this.TBIn.Name = "TBIn";
             this.TBIn.Size = new Size(353, 23);
             this.TBIn.TabIndex = 1;
-            this.TBIn.TextChanged += textBox2_TextChanged;
+            this.TBIn.TextChanged += this.TBIn_TextChanged;
             this.TBIn.KeyDown += this.TBIn_KeyDown;
 
             // 

@@ -25,7 +25,7 @@ namespace ESCConsole
 
         }
 
-        private void textBox2_TextChanged(object sender, EventArgs e)
+        private void TBIn_TextChanged(object sender, EventArgs e)
         {
 
         }
