@@ -35,7 +35,7 @@ namespace ESCConsole
             // 
             // TBOutput
             // 
-            this.TBOutput.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right));
+            this.TBOutput.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.TBOutput.Location = new Point(1, 1);
             this.TBOutput.Margin = new Padding(1);
             this.TBOutput.Multiline = true;
@@ -46,7 +46,7 @@ namespace ESCConsole
             // 
             // TBIn
             // 
-            this.TBIn.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right));
+            this.TBIn.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.TBIn.Location = new Point(1, 342);
             this.TBIn.Margin = new Padding(1);
             this.TBIn.Name = "TBIn";
@@ -58,7 +58,7 @@ namespace ESCConsole
             // 
             // BSend
             // 
-            this.BSend.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right));
+            this.BSend.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.BSend.Location = new Point(356, 342);
             this.BSend.Margin = new Padding(1);
             this.BSend.Name = "BSend";

@@ -33,7 +33,7 @@ namespace ESCDeviceFound
             // 
             // LBDevices
             // 
-            this.LBDevices.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+            this.LBDevices.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.LBDevices.Location = new Point(1, 1);
             this.LBDevices.Margin = new Padding(1);
             this.LBDevices.Name = "LBDevices";
