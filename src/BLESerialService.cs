@@ -25,7 +25,7 @@ namespace ESC_BLE_Lib
 
         public static readonly TimeSpan ScanWindow = TimeSpan.FromSeconds(2);
 
-        public event Action<string> DataInterput;
+        public event Action<string> DataReceived;
         public event Action<ConnectingStatus> ConnectingEvent;
         public string DeviceName { get; private set; }
 
@@ -66,7 +66,7 @@ namespace ESC_BLE_Lib
         {
             char[] Chars = new char[Encoding.UTF8.GetMaxCharCount(_Bytes.Length)];
             int Count = Utf8.GetChars(_Bytes, 0, _Bytes.Length, Chars, 0);
-            DataInterput?.Invoke(new string(Chars, 0, Count));
+            DataReceived?.Invoke(new string(Chars, 0, Count));
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace ESCConsole
             Serial = new BLESerialService("ImpESC", false, null, null, null);
             // Invoke puts the append on the UI thread, the only thread allowed to touch the text
             // box.
-            Serial.DataInterput += _Str => Invoke(new Action(() =>
+            Serial.DataReceived += _Str => Invoke(new Action(() =>
             {
                 TBOutput.AppendText(_Str);
             }));

@@ -105,7 +105,7 @@ public class Form1Tests
         Environment.SetEnvironmentVariable("BLE_DEVICES", "ImpESC-01");
         BLESerialService Serial = new BLESerialService("ImpESC", false, null, null, null);
         List<string> Received = new List<string>();
-        Serial.DataInterput += Received.Add;
+        Serial.DataReceived += Received.Add;
         ManualResetEventSlim Connected = new ManualResetEventSlim();
         Serial.ConnectingEvent += _Status => { if (_Status == ConnectingStatus.Connected) Connected.Set(); };
         Assert.True(Connected.Wait(TimeSpan.FromSeconds(10)));
